@@ -29,11 +29,11 @@ namespace Aldario.Common.NFOCodec
             string secretKey,
             string fileName)
         {
-            using (var fileInfo = File.OpenWrite(fileName))
+            using (var fileStream = File.OpenWrite(fileName))
             {
                 var customerData = CreateNfoFileContent(customerName, secretKey);
 
-                fileInfo.Write(customerData, 0, customerData.Length);
+                fileStream.Write(customerData, 0, customerData.Length);
             }
         }
 

@@ -16,15 +16,15 @@ namespace Aldario.Common.NFOCodec
                     return string.Empty;
                 }
 
-                var fileInfo = new FileStream(filePath, FileMode.Open, FileAccess.Read);
+                var fileStream = new FileStream(filePath, FileMode.Open, FileAccess.Read);
 
                 var randomStr = new byte[284];
-                fileInfo.Read(randomStr, 0, (int)randomStr.Length);
+                fileStream.Read(randomStr, 0, (int)randomStr.Length);
 
                 var customerData = new byte[100];
-                fileInfo.Read(customerData, 0, (int)customerData.Length);
+                fileStream.Read(customerData, 0, (int)customerData.Length);
 
-                fileInfo.Close();
+                fileStream.Close();
 
                 var outputString = new string(ArrayConverter.ByteToCharArray(customerData));
                 outputString = Combivis5Decode(outputString, new string(ArrayConverter.ByteToCharArray(randomStr)));
