@@ -40,17 +40,17 @@ namespace Aldario.Common.NFOCodec
         public static byte[] CreateNfoFileContent(string customerName,
            string secretKey)
         {
-            var randomStr1 = string.Empty;
+            var randomStr = string.Empty;
             for (var i = 0; i <= 283; i++)
             {
-                randomStr1 += ((char)RANDOM.Next(255)).ToString();
+                randomStr += ((char)RANDOM.Next(255)).ToString();
             }
 
-            var outputString1 = customerName + "\0";
-            outputString1 = Codec(outputString1, secretKey, true);
-            outputString1 = Codec(outputString1, randomStr1, true);
+            var outputString = customerName + "\0";
+            outputString = Codec(outputString, secretKey, true);
+            outputString = Codec(outputString, randomStr, true);
 
-            var customerData = randomStr1 + outputString1;
+            var customerData = randomStr + outputString;
 
             while (customerData.Length < 1022)
             {
