@@ -43,7 +43,7 @@ namespace Aldario.Common.NFOCodec
             var randomStr = string.Empty;
             for (var i = 0; i <= 283; i++)
             {
-                randomStr += ((char)RANDOM.Next(255)).ToString();
+                randomStr += (char)RANDOM.Next(255);
             }
 
             var outputString = customerName + "\0";
@@ -54,7 +54,7 @@ namespace Aldario.Common.NFOCodec
 
             while (customerData.Length < 1022)
             {
-                customerData += ((char)RANDOM.Next(255)).ToString();
+                customerData += (char)RANDOM.Next(255);
             }
 
             var sum = 0;
@@ -64,8 +64,8 @@ namespace Aldario.Common.NFOCodec
                 sum &= 0xffff;
             }
 
-            customerData += ((char)(sum >> 8)).ToString();
-            customerData += ((char)(sum & 0xff)).ToString();
+            customerData += (char)(sum >> 8);
+            customerData += (char)(sum & 0xff);
 
             return customerData.ToCharArray().Select(c => (byte)c).ToArray();
         }

@@ -19,10 +19,10 @@ namespace Aldario.Common.NFOCodec
                 var fileStream = new FileStream(filePath, FileMode.Open, FileAccess.Read);
 
                 var randomStr = new byte[284];
-                fileStream.Read(randomStr, 0, (int)randomStr.Length);
+                fileStream.Read(randomStr, 0, randomStr.Length);
 
                 var customerData = new byte[100];
-                fileStream.Read(customerData, 0, (int)customerData.Length);
+                fileStream.Read(customerData, 0, customerData.Length);
 
                 fileStream.Close();
 
